@@ -64,9 +64,8 @@ namespace Infragistics.WebUI.UltraWebGrid
 			get
 			{	
 				object b = this.ViewState["BorderStyle"];
-				// Unset reads as Solid, matching the DefaultValue attribute, while Reset below
-				// writes Dotted explicitly, so the value after Reset differs from the value of a
-				// never-set object.
+				// Unset reads as Solid, matching the DefaultValue attribute and the value Reset
+				// writes.
 				return ( b == null ) ? BorderStyle.Solid : (BorderStyle) b;
 			}
 			set
@@ -195,8 +194,8 @@ namespace Infragistics.WebUI.UltraWebGrid
 			base.Reset();
 			AllowActivation = true;
 			// Reset writes explicit values into view state after clearing it, so these count as
-			// set values; BorderStyle becomes Dotted here, not the Solid default.
-			BorderStyle = BorderStyle.Dotted;
+			// set values; BorderStyle becomes the Solid default.
+			BorderStyle = BorderStyle.Solid;
 			BorderColor = Color.Black;
 			BorderWidth = new Unit("1px");
 		}

@@ -7,13 +7,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Infragistics.WebUI.Shared;
-using Infragistics.WebUI.Shared.CtlUtilities;
-using ActiveColumn		= Infragistics.WebUI.UltraWebGrid.UltraGridActiveColumn;
-using ActiveRow 		= Infragistics.WebUI.UltraWebGrid.UltraGridActiveRow;
-using ActiveRowCell		= Infragistics.WebUI.UltraWebGrid.UltraGridActiveRowCell;
-using ColScrollRegion	= Infragistics.WebUI.UltraWebGrid.UltraGridColScrollRegion;
-using RowScrollRegion	= Infragistics.WebUI.UltraWebGrid.UltraGridRowScrollRegion;
-using CellClickActionEnum  = Infragistics.WebUI.UltraWebGrid.UltraGridColumn.CellClickActionEnum;
 using System.Drawing.Design;
 
 #endregion // Using directives

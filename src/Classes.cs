@@ -637,6 +637,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 			this.ImageDirectory = passin.ImageDirectory;
 			this.NewRowImage = passin.NewRowImage;
 			this.CurrentRowImage = passin.CurrentRowImage;
+			this.CurrentEditRowImage = passin.CurrentEditRowImage;
 			this.GroupByImage = passin.GroupByImage;
 			this.UnGroupByImage = passin.UnGroupByImage;
 			this.GroupDownArrow = passin.GroupDownArrow;

@@ -346,7 +346,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 				if ( this.Band != null && this.Band.Layout != null ) {
 					if ( value ) {
 						// The cell is added before the select type is checked. For Single the
-						// whole SelectedCells collection is then cleared, this cell included.
+						// other cells are then cleared and this one stays selected.
 						this.Band.Layout.SelectedCells.Add(this);
 
 						SelectType st = this.Band.SelectTypeCell;
@@ -356,6 +356,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 							return;
 						else if ( st == SelectType.Single ) {
 							this.Band.Layout.SelectedCells.Clear();
+							this.Band.Layout.SelectedCells.Add(this);
 							return;
 						}
 					}
