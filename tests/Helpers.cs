@@ -35,10 +35,16 @@ public class GridPage : Page
 	public int RowsToFill = 5;
 	public Action<UltraWebGrid> Configure = g => { };
 	public Action<UltraWebGrid> Declare = g => { };
+	public bool DownLevel;
 
 	protected override PageStatePersister PageStatePersister
 	{
 		get { return new MemoryPersister( this ); }
+	}
+
+	protected override HtmlTextWriter CreateHtmlTextWriter( TextWriter writer )
+	{
+		return this.DownLevel ? new Html32TextWriter( writer ) : base.CreateHtmlTextWriter( writer );
 	}
 
 	protected override void OnInit( EventArgs e )
