@@ -11,7 +11,6 @@ namespace Infragistics.WebUI.UltraWebGrid
 	/// add-new through postbacks.
 	/// </summary>
 	[ParseChildren(true)]
-	[PersistChildren(false)]
 	public class UltraWebGrid : WebControl, IPostBackEventHandler
 	{
 		#region Private Vars
