@@ -1024,9 +1024,8 @@ namespace Infragistics.WebUI.UltraWebGrid
 
 			if (((IStateManager)this).IsTrackingViewState)
 			{
-				// The recorded index is the cell's column index, not its list position, and it
-				// throws if the cell has no column.
-				this.changes.Add(UltraWebGrid.CreateCollectionChangeTriplet((ushort)CollectionChangeType.Remove, (uint)cell.Column.Index, 0));
+				// The replay is by position, so the cell's list position is recorded, as RemoveAt does.
+				this.changes.Add(UltraWebGrid.CreateCollectionChangeTriplet((ushort)CollectionChangeType.Remove, (uint)this.index(cell), 0));
 			}
 
 			this.InternalRemove(cell);

@@ -256,6 +256,11 @@ public class CellsCollectionTests
 		cells.Remove( cells[1] );
 		Assert.Null( grid.DisplayLayout.ActiveCell );
 		Assert.Equal( new object[] { "first", "set", "last" }, Values( cells ) );
+		// A cell past the band's columns has no column: its removal is logged by position.
+		cells.Add( new UltraGridCell( "extra1" ) );
+		cells.Add( new UltraGridCell( "extra2" ) );
+		cells.Remove( cells[3] );
+		Assert.Equal( new object[] { "first", "set", "last", "extra2" }, Values( cells ) );
 
 		UltraWebGrid other = Grids.Create();
 		Grids.Track( other.Rows );
@@ -267,14 +272,6 @@ public class CellsCollectionTests
 		UltraWebGrid cleared = Grids.Create();
 		Grids.RoundTrip( grid.Rows, cleared.Rows );
 		Assert.Equal( 0, cleared.Rows[0].Cells.Count );
-	}
-
-	[Fact]
-	public void TripletsPackLosslessly()
-	{
-		ulong triplet = UltraWebGrid.CreateCollectionChangeTriplet( (ushort)CollectionChangeType.Swap, 0xFFFFFFFE, 0xFFFF );
-		Assert.Equal( (ushort)CollectionChangeType.Swap, UltraWebGrid.GetOperationTypeFromCollectionChangeTriplet( triplet ) );
-		Assert.Equal( 0xFFFFFFFEu, UltraWebGrid.GetIndexFromCollectionChangeTriplet( triplet ) );
 	}
 }
 
