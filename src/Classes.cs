@@ -32,6 +32,8 @@ namespace Infragistics.WebUI.UltraWebGrid
 				// again by key in RestoreGroupColumn.
 				if ( this.column != null )
 					this.ViewState["GroupColumn"] = this.column.Key;
+				else
+					this.ViewState.Remove("GroupColumn");
 			}
 		}
 
@@ -210,6 +212,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 			// and img is not fully qualified
 			if ( this.ImageDirectory != null &&
 				!img.StartsWith("/") &&
+				img.IndexOf("://") == -1 &&
 				!img.StartsWith("./") &&
 				!img.StartsWith("../") )
 				return this.ImageDirectory + img;

@@ -345,13 +345,16 @@ namespace Infragistics.WebUI.UltraWebGrid
 			set{ 
 				if ( this.Band != null && this.Band.Layout != null ) {
 					if ( value ) {
-						// The cell is added before the select type is checked. For Single the
-						// other cells are then cleared and this one stays selected.
-						this.Band.Layout.SelectedCells.Add(this);
+						// The cell is added, once, before the select type is checked. For Single the
+						// other cells are then cleared and this one stays selected; None takes it out again.
+						if ( !this.Band.Layout.SelectedCells.Contains(this) )
+							this.Band.Layout.SelectedCells.Add(this);
 
 						SelectType st = this.Band.SelectTypeCell;
 						if ( st == SelectType.Default )
 							st = this.Band.Layout.SelectTypeCellDefault;
+						if ( st == SelectType.None )
+							this.Band.Layout.SelectedCells.Remove(this);
 						if ( st == SelectType.Default || st == SelectType.None )
 							return;
 						else if ( st == SelectType.Single ) {

@@ -94,6 +94,14 @@ public class CellTests
 		Assert.True( a.Selected && b.Selected );
 		b.Selected = false;
 		Assert.Equal( new[] { a }, grid.DisplayLayout.SelectedCells );
+		a.Selected = true;
+		a.Selected = false;
+		Assert.False( a.Selected );
+
+		// None: a cell set selected does not stay selected.
+		grid.Rows.Band.SelectTypeCell = SelectType.None;
+		b.Selected = true;
+		Assert.False( b.Selected );
 	}
 
 	[Fact]

@@ -183,6 +183,8 @@ public class ImageUrlsTests
 		Assert.Equal( "/abs/up.gif", images.SortAscendingResolved );
 		images.SortDescending = "../down.gif";
 		Assert.Equal( "../down.gif", images.SortDescendingResolved );
+		images.ExpandImage = "https://cdn.example.com/plus.gif";
+		Assert.Equal( "https://cdn.example.com/plus.gif", images.ExpandImageResolved );
 
 		images.ImageDirectory = "";
 		Assert.Equal( "sub/minus.gif", images.CollapseImageResolved );
