@@ -878,12 +878,11 @@ namespace Infragistics.WebUI.UltraWebGrid
 
 			if (curPattern != null && curPattern.Length > 0) 
 			{
-				// This holds the position of the first 'm' or 'M', and the next line holds the
-				// position of the first 'd' or 'D'. The branches below place "MM" and "dd" by
-				// those positions. A letter that is absent gives -1, which wins every <= test
-				// below.
-				int curIndexOfDayKey = curPattern.IndexOfAny(new char[]{'m', 'M'});
-				int curIndexOfMonthKey = curPattern.IndexOfAny(new char[]{'d', 'D'});
+				// The branches below place "MM", "dd" and the year by the positions of the first
+				// month, day and year letters. A letter that is absent gives -1, which wins every
+				// <= test below.
+				int curIndexOfMonthKey = curPattern.IndexOfAny(new char[]{'m', 'M'});
+				int curIndexOfDayKey = curPattern.IndexOfAny(new char[]{'d', 'D'});
 				int curIndexOfYearKeyFirst = curPattern.IndexOfAny(new char[]{'y', 'Y'});
 				// This is the distance from the first 'y' to the last one, one less than the
 				// count. "yyyy" gives 3 and maps to "yyyy". "yy" gives 1 and "yyy" gives 2, and
@@ -893,9 +892,9 @@ namespace Infragistics.WebUI.UltraWebGrid
 
 				// For en-US "M/d/yyyy": first 'm'/'M' is at 0, first 'd' at 2, first 'y' at 4, and
 				// the year span is 7 - 4 = 3, so the result is "MM/dd/yyyy".
-				if (curIndexOfDayKey <= curIndexOfMonthKey && curIndexOfDayKey <= curIndexOfYearKeyFirst) 
+				if (curIndexOfMonthKey <= curIndexOfDayKey && curIndexOfMonthKey <= curIndexOfYearKeyFirst) 
 				{
-					if (curIndexOfMonthKey < curIndexOfYearKeyFirst)
+					if (curIndexOfDayKey < curIndexOfYearKeyFirst)
 					{
 						retVal = "MM/dd/" + curYearPattern;
 					}
@@ -904,9 +903,9 @@ namespace Infragistics.WebUI.UltraWebGrid
 						retVal = "MM/" + curYearPattern + "/dd";
 					}
 				}
-				else if (curIndexOfMonthKey <= curIndexOfDayKey && curIndexOfMonthKey <= curIndexOfYearKeyFirst)
+				else if (curIndexOfDayKey <= curIndexOfMonthKey && curIndexOfDayKey <= curIndexOfYearKeyFirst)
 				{
-					if (curIndexOfDayKey < curIndexOfYearKeyFirst)
+					if (curIndexOfMonthKey < curIndexOfYearKeyFirst)
 					{
 						retVal = "dd/MM/" + curYearPattern;
 					}
@@ -915,9 +914,9 @@ namespace Infragistics.WebUI.UltraWebGrid
 						retVal = "dd/" + curYearPattern + "/MM";
 					}
 				}
-				else if (curIndexOfYearKeyFirst <= curIndexOfDayKey && curIndexOfYearKeyFirst <= curIndexOfMonthKey)
+				else if (curIndexOfYearKeyFirst <= curIndexOfMonthKey && curIndexOfYearKeyFirst <= curIndexOfDayKey)
 				{
-					if (curIndexOfDayKey < curIndexOfMonthKey)
+					if (curIndexOfMonthKey < curIndexOfDayKey)
 					{
 						retVal = curYearPattern + "/MM/dd";
 					}
