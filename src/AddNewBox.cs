@@ -195,9 +195,9 @@ namespace Infragistics.WebUI.UltraWebGrid
 			set
 			{
 				// Unhiding is stored only when there is no layout or the layout's ReadOnly value
-				// is 0; hiding is always stored, so a read-only grid cannot show the box through
-				// this setter.
-				if ( ( this.lo != null && (int)this.lo.ReadOnly == 0 ) || this.lo == null || value == true )
+				// is NotSet; hiding is always stored, so a read-only grid cannot show the box
+				// through this setter.
+				if ( ( this.lo != null && this.lo.ReadOnly == ReadOnlyModes.NotSet ) || this.lo == null || value == true )
 					this.ViewState["Hidden"] = value;
 			}
 		}
