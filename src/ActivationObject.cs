@@ -147,7 +147,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 
 					// A details object created after tracking has started must begin tracking too,
 					// or its later changes would not be written to view state.
-					if (((IStateManager)this).IsTrackingViewState)
+					if (this.IsTrackingViewState)
 						((IStateManager)borderDetails).TrackViewState();
 				}
 				return borderDetails;

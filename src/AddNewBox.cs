@@ -150,7 +150,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 					this.buttonStyleMerged= new GridItemStyle();
 				
 					if ( this.HasButtonStyle )
-						((Style)this.buttonStyleMerged).CopyFrom( this.ButtonStyle );
+						this.buttonStyleMerged.CopyFrom( this.ButtonStyle );
 
 					// With merging on, the button takes its missing values from the layout's
 					// merged header style.
@@ -267,10 +267,10 @@ namespace Infragistics.WebUI.UltraWebGrid
 			// Special case the ButtonStyle property because it's uninitialized by default while the Add box designer
 			//  needs to be able to initialized it.
 			if ( this.HasButtonStyle )
-				((Style)this.ButtonStyle).Reset( );
+				this.ButtonStyle.Reset( );
 
 			if ( orig.HasButtonStyle )
-				((Style)this.ButtonStyle).CopyFrom( orig.ButtonStyle );
+				this.ButtonStyle.CopyFrom( orig.ButtonStyle );
 
 
 			this.View					= orig.View;

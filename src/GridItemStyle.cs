@@ -25,7 +25,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 		public GridItemStyle( bool track )
 		{
 			if ( track )
-				((IStateManager)this).TrackViewState();
+				this.TrackViewState();
 		}
 
 		/// <summary>

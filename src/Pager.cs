@@ -736,7 +736,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 						if (this.CurrentPageIndex!=i) 
 						{
 							sb.Append("<a href=\"");
-							sb.Append(((System.Web.UI.Control)lo.Grid).Page.GetPostBackClientHyperlink(lo.Grid, "Page:" + i.ToString()));
+							sb.Append(lo.Grid.Page.GetPostBackClientHyperlink(lo.Grid, "Page:" + i.ToString()));
 							sb.Append("\"");
 							
 							if(this.ChangeLinksColor)
@@ -766,7 +766,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 							if (this.CurrentPageIndex!=i) 
 							{
 								sb.Append("<a href=\"");
-								sb.Append(((System.Web.UI.Control)lo.Grid).Page.GetPostBackClientHyperlink(lo.Grid, "Page:" + i.ToString()));
+								sb.Append(lo.Grid.Page.GetPostBackClientHyperlink(lo.Grid, "Page:" + i.ToString()));
 								sb.Append("\"");
 								if(this.ChangeLinksColor)
 								{
@@ -794,7 +794,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 							if (this.CurrentPageIndex!=prev) 
 							{
 								sb.Append("<a href=\"");
-								sb.Append(((System.Web.UI.Control)lo.Grid).Page.GetPostBackClientHyperlink(lo.Grid, "Page:" + prev.ToString()));
+								sb.Append(lo.Grid.Page.GetPostBackClientHyperlink(lo.Grid, "Page:" + prev.ToString()));
 								sb.Append("\"");
 								if(this.ChangeLinksColor)
 								{
@@ -813,7 +813,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 							if (this.CurrentPageIndex!=next) 
 							{
 								sb.Append("<a href=\"");
-								sb.Append(((System.Web.UI.Control)lo.Grid).Page.GetPostBackClientHyperlink(lo.Grid, "Page:" + next.ToString()));
+								sb.Append(lo.Grid.Page.GetPostBackClientHyperlink(lo.Grid, "Page:" + next.ToString()));
 								sb.Append("\"");
 								if(this.ChangeLinksColor)
 								{
@@ -839,7 +839,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 									if (i>0) 
 									{
 										sb.Append("<a href=\"");
-										sb.Append(((System.Web.UI.Control)lo.Grid).Page.GetPostBackClientHyperlink(lo.Grid, "Page:" + i.ToString()));
+										sb.Append(lo.Grid.Page.GetPostBackClientHyperlink(lo.Grid, "Page:" + i.ToString()));
 										sb.Append("\"");
 										if(this.ChangeLinksColor)
 										{
@@ -857,7 +857,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 									if (i<=this.PageCount) 
 									{						
 										sb.Append("<a href=\"");
-										sb.Append(((System.Web.UI.Control)lo.Grid).Page.GetPostBackClientHyperlink(lo.Grid, "Page:" + i.ToString()));
+										sb.Append(lo.Grid.Page.GetPostBackClientHyperlink(lo.Grid, "Page:" + i.ToString()));
 										sb.Append("\"");
 										if(this.ChangeLinksColor)
 										{
@@ -874,7 +874,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 								if (this.StyleMode==PagerStyleMode.ComboBox) 
 								{
 									//prepare for combo box
-									string js=((System.Web.UI.Control)lo.Grid).Page.GetPostBackClientHyperlink(lo.Grid, "");
+									string js=lo.Grid.Page.GetPostBackClientHyperlink(lo.Grid, "");
 									//fill in the page argument
 									js=js.Replace("''","'Page:'+(this.selectedIndex+1).toString()");
 
@@ -973,7 +973,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 						if (this.CurrentPageIndex!=i) 
 						{
 							sb.Append("<a href=\"");
-							sb.Append(((System.Web.UI.Control)lo.Grid).Page.GetPostBackClientHyperlink(lo.Grid, "Page:" + i.ToString()));
+							sb.Append(lo.Grid.Page.GetPostBackClientHyperlink(lo.Grid, "Page:" + i.ToString()));
 							sb.Append("\"");
 							if(this.ChangeLinksColor)
 							{
@@ -1001,7 +1001,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 							if (this.CurrentPageIndex!=i) 
 							{
 								sb.Append("<a href=\"");
-								sb.Append(((System.Web.UI.Control)lo.Grid).Page.GetPostBackClientHyperlink(lo.Grid, "Page:" + i.ToString()));
+								sb.Append(lo.Grid.Page.GetPostBackClientHyperlink(lo.Grid, "Page:" + i.ToString()));
 								sb.Append("\"");
 								if(this.ChangeLinksColor)
 								{
@@ -1029,7 +1029,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 							if (this.CurrentPageIndex!=prev) 
 							{
 								sb.Append("<a href=\"");
-								sb.Append(((System.Web.UI.Control)lo.Grid).Page.GetPostBackClientHyperlink(lo.Grid, "Page:" + prev.ToString()));
+								sb.Append(lo.Grid.Page.GetPostBackClientHyperlink(lo.Grid, "Page:" + prev.ToString()));
 								sb.Append("\"");
 								if(this.ChangeLinksColor)
 								{
@@ -1048,7 +1048,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 							if (this.CurrentPageIndex!=next) 
 							{
 								sb.Append("<a href=\"");
-								sb.Append(((System.Web.UI.Control)lo.Grid).Page.GetPostBackClientHyperlink(lo.Grid, "Page:" + next.ToString()));
+								sb.Append(lo.Grid.Page.GetPostBackClientHyperlink(lo.Grid, "Page:" + next.ToString()));
 								sb.Append("\"");
 								if(this.ChangeLinksColor)
 								{
@@ -1074,7 +1074,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 									if (i>0) 
 									{
 										sb.Append("<a href=\"");
-										sb.Append(((System.Web.UI.Control)lo.Grid).Page.GetPostBackClientHyperlink(lo.Grid, "Page:" + i.ToString()));
+										sb.Append(lo.Grid.Page.GetPostBackClientHyperlink(lo.Grid, "Page:" + i.ToString()));
 										sb.Append("\"");
 										if(this.ChangeLinksColor)
 										{
@@ -1092,7 +1092,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 									if (i<=this.PageCount) 
 									{						
 										sb.Append("<a href=\"");
-										sb.Append(((System.Web.UI.Control)lo.Grid).Page.GetPostBackClientHyperlink(lo.Grid, "Page:" + i.ToString()));
+										sb.Append(lo.Grid.Page.GetPostBackClientHyperlink(lo.Grid, "Page:" + i.ToString()));
 										sb.Append("\"");
 										if(this.ChangeLinksColor)
 										{
@@ -1109,7 +1109,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 								if (this.StyleMode==PagerStyleMode.ComboBox) 
 								{
 									//prepare for combo box
-									string js=((System.Web.UI.Control)lo.Grid).Page.GetPostBackClientHyperlink(lo.Grid, "");
+									string js=lo.Grid.Page.GetPostBackClientHyperlink(lo.Grid, "");
 									//fill in the page argument
 									js=js.Replace("''","'Page:'+(this.selectedIndex+1).toString()");
 
@@ -1184,7 +1184,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 		public override object SaveViewState() 
 		{
 			Object style = null;
-			Object labels = null;
+			ArrayList labels = null;
 
 			// save the viewstate of the derived class and the 
 			// StateBag stored inside of WebComponentBase.
@@ -1209,17 +1209,17 @@ namespace Infragistics.WebUI.UltraWebGrid
 				{
 					if (enumerator.Current is string)  
 					{ 
-						((ArrayList)labels).Add(enumerator.Current);  
+						labels.Add(enumerator.Current);  
 					}
 					else  
 					{
 						//a label which is not a string can't be serialized,
 						//clear the existing list;
-						((ArrayList)labels).Clear();
+						labels.Clear();
 						break;
 					}
 				}
-				if(labels!=null && ((ArrayList)labels).Count==0)  
+				if(labels!=null && labels.Count==0)  
 				{
 					labels=null;
 				}

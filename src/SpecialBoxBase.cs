@@ -101,7 +101,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 					this.styleMerged= new GridItemStyle();
 				
 					if ( this.HasStyle )
-						((Style)this.styleMerged).CopyFrom( this.Style );
+						this.styleMerged.CopyFrom( this.Style );
 
 					// lo must be set before the first read when the cache is empty, or this line
 					// throws; only the listed inherited attributes come from the layout frame
@@ -217,12 +217,12 @@ namespace Infragistics.WebUI.UltraWebGrid
 			// Special case the Style property because it's uninitialized by default while the Add box designer
 			//  needs to be able to initialized it.
 			if ( this.HasStyle )
-				((Style)this.Style).Reset();
+				this.Style.Reset();
 
 			// Reading this.Style here creates it if needed, so a target with no style gets one
 			// when the source has one.
 			if ( passin.HasStyle )
-				((Style)this.Style).CopyFrom( passin.Style );
+				this.Style.CopyFrom( passin.Style );
 
 			this.ButtonConnectorColor	= passin.ButtonConnectorColor;
 			this.ButtonConnectorStyle	= passin.ButtonConnectorStyle;

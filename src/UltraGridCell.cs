@@ -933,7 +933,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 				{
 					((IStateManager)cell).TrackViewState();
 				}
-				if (((IStateManager)this).IsTrackingViewState)
+				if (this.IsTrackingViewState)
 				{
 					// The change records the position the cell will take, which is the current
 					// Count.
@@ -964,7 +964,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 				{
 					((IStateManager)cell).TrackViewState();
 				}
-				if (((IStateManager)this).IsTrackingViewState)
+				if (this.IsTrackingViewState)
 				{
 					this.changes.Add(UltraWebGrid.CreateCollectionChangeTriplet((ushort)CollectionChangeType.Add, (uint)index, 0));
 					cell.SetDirty();
@@ -993,14 +993,14 @@ namespace Infragistics.WebUI.UltraWebGrid
 					if ( wasActive )
 						this[index].Activated = false;
 
-					if (((IStateManager)this).IsTrackingViewState)
+					if (this.IsTrackingViewState)
 					{
 						// A replacement is recorded as a Remove followed by an Add at the same
 						// index.
 						this.changes.Add(UltraWebGrid.CreateCollectionChangeTriplet((ushort)CollectionChangeType.Remove, (uint)index, 0));
 					}
 					this.InternalRemove(this[index]);
-					if (((IStateManager)this).IsTrackingViewState)
+					if (this.IsTrackingViewState)
 					{
 						if (!((IStateManager)cell).IsTrackingViewState)
 							((IStateManager)cell).TrackViewState();					
@@ -1025,7 +1025,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 			if ( cell.Activated )
 				cell.Activated = false;
 
-			if (((IStateManager)this).IsTrackingViewState)
+			if (this.IsTrackingViewState)
 			{
 				// The replay is by position, so the cell's list position is recorded, as RemoveAt does.
 				this.changes.Add(UltraWebGrid.CreateCollectionChangeTriplet((ushort)CollectionChangeType.Remove, (uint)this.index(cell), 0));
@@ -1046,7 +1046,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 			if ( this[index].Activated )
 				this[index].Activated = false;
 
-			if (((IStateManager)this).IsTrackingViewState)
+			if (this.IsTrackingViewState)
 			{
 				this.changes.Add(UltraWebGrid.CreateCollectionChangeTriplet((ushort)CollectionChangeType.Remove, (uint)index, 0));
 			}
@@ -1066,11 +1066,11 @@ namespace Infragistics.WebUI.UltraWebGrid
 				if ( cell.Activated )
 					cell.Activated = false;
 
-				if (((IStateManager)this).IsTrackingViewState)
+				if (this.IsTrackingViewState)
 				{
 					// Every recorded removal is at index 0. Replaying them in order empties the
 					// list from the front.
-					this.changes.Add(UltraWebGrid.CreateCollectionChangeTriplet((ushort)CollectionChangeType.Remove, (uint)0, 0));
+					this.changes.Add(UltraWebGrid.CreateCollectionChangeTriplet((ushort)CollectionChangeType.Remove, 0, 0));
 				}
 			}
 			this.InternalClear();
@@ -1142,7 +1142,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 					// must always be written as groups of three or the replay reads past the list.
 					if (op == (ushort)CollectionChangeType.Swap)
 					{
-						if (((IStateManager)this).IsTrackingViewState)
+						if (this.IsTrackingViewState)
 							this.changes.Add(UltraWebGrid.CreateCollectionChangeTriplet((ushort)CollectionChangeType.Swap, 0, 0));
 						i++;
 						idx = (int)UltraWebGrid.GetIndexFromCollectionChangeTriplet((ulong)oplist[i]);
@@ -1157,9 +1157,9 @@ namespace Infragistics.WebUI.UltraWebGrid
 						// An Add at the current end appends, any other index inserts. Replayed
 						// cells are blank; their values arrive afterwards from state[1].
 						if (idx == this.Count)
-							this.Add(new UltraGridCell(((IStateManager)this).IsTrackingViewState));
+							this.Add(new UltraGridCell(this.IsTrackingViewState));
 						else
-							this.Insert(idx, new UltraGridCell(((IStateManager)this).IsTrackingViewState));
+							this.Insert(idx, new UltraGridCell(this.IsTrackingViewState));
 					}
 					else if (op == (ushort)CollectionChangeType.Remove)
 					{
