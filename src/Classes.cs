@@ -109,11 +109,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 		}
 		object System.Web.UI.IStateManager.SaveViewState()
 		{
-			object o = null;
-
-			o = this.SaveViewState();
-
-			return o;
+			return this.SaveViewState();
 		}
 	}
 
@@ -161,10 +157,9 @@ namespace Infragistics.WebUI.UltraWebGrid
 				if (value == null)
 					return;
 
-				string tmp = value;
 				// Backslashes are normalized to '/', and a trailing '/' is added so that
 				// LocalImgPath can simply concatenate file names. "img\grid" becomes "img/grid/".
-				tmp = tmp.Replace("\\", "/");
+				string tmp = value.Replace("\\", "/");
 
 				if (tmp != null && tmp.Length > 0 && !tmp.EndsWith("/"))
 					tmp = GridRendererBase.concat(new System.Text.StringBuilder(), tmp, "/");
@@ -194,11 +189,9 @@ namespace Infragistics.WebUI.UltraWebGrid
 			}
 			set 
 			{ 
-				string tmp = value;
 				// The backslash replacement makes Windows-style paths picked in the designer
 				// usable as URLs.
-				tmp = tmp.Replace("\\", "/");
-				this.ViewState["CollapseImage"] = tmp;
+				this.ViewState["CollapseImage"] = value.Replace("\\", "/");
 
 				if (this.grid != null && this.grid.Site != null && this.grid.Site.DesignMode && this.grid.gridDesigner != null)
 					this.grid.gridDesigner.IsDirty = true;
@@ -240,9 +233,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 			}
 			set 
 			{ 
-				string tmp = value;
-				tmp = tmp.Replace("\\", "/");
-				this.ViewState["ExpandImage"] = tmp;
+				this.ViewState["ExpandImage"] = value.Replace("\\", "/");
 
 				if (this.grid != null && this.grid.Site != null && this.grid.Site.DesignMode && this.grid.gridDesigner != null)
 					this.grid.gridDesigner.IsDirty = true;
@@ -269,9 +260,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 			}
 			set 
 			{ 
-				string tmp = value;
-				tmp = tmp.Replace("\\", "/");
-				this.ViewState["CurrentRowImage"] = tmp;
+				this.ViewState["CurrentRowImage"] = value.Replace("\\", "/");
 
 				if (this.grid != null && this.grid.Site != null && this.grid.Site.DesignMode && this.grid.gridDesigner != null)
 					this.grid.gridDesigner.IsDirty = true;
@@ -298,9 +287,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 			}
 			set 
 			{ 
-				string tmp = value;
-				tmp = tmp.Replace("\\", "/");
-				this.ViewState["CurrentEditRowImage"] = tmp;
+				this.ViewState["CurrentEditRowImage"] = value.Replace("\\", "/");
 
 				if (this.grid != null && this.grid.Site != null && this.grid.Site.DesignMode && this.grid.gridDesigner != null)
 					this.grid.gridDesigner.IsDirty = true;
@@ -327,9 +314,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 			}
 			set 
 			{ 
-				string tmp = value;
-				tmp = tmp.Replace("\\", "/");
-				this.ViewState["NewRowImage"] = tmp;
+				this.ViewState["NewRowImage"] = value.Replace("\\", "/");
 
 				if (this.grid != null && this.grid.Site != null && this.grid.Site.DesignMode && this.grid.gridDesigner != null)
 					this.grid.gridDesigner.IsDirty = true;
@@ -356,9 +341,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 			}
 			set 
 			{ 
-				string tmp = value;
-				tmp = tmp.Replace("\\", "/");
-				this.ViewState["GroupByImage"] = tmp;
+				this.ViewState["GroupByImage"] = value.Replace("\\", "/");
 
 				if (this.grid != null && this.grid.Site != null && this.grid.Site.DesignMode && this.grid.gridDesigner != null)
 					this.grid.gridDesigner.IsDirty = true;
@@ -385,9 +368,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 			}
 			set 
 			{ 
-				string tmp = value;
-				tmp = tmp.Replace("\\", "/");
-				this.ViewState["UnGroupByImage"] = tmp;
+				this.ViewState["UnGroupByImage"] = value.Replace("\\", "/");
 
 				if (this.grid != null && this.grid.Site != null && this.grid.Site.DesignMode && this.grid.gridDesigner != null)
 					this.grid.gridDesigner.IsDirty = true;
@@ -415,9 +396,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 			}
 			set 
 			{
-				string tmp = value;
-				tmp = tmp.Replace("\\", "/");
-				this.ViewState["GroupDownArrow"] = tmp;
+				this.ViewState["GroupDownArrow"] = value.Replace("\\", "/");
 
 				if (this.grid != null && this.grid.Site != null && this.grid.Site.DesignMode && this.grid.gridDesigner != null)
 					this.grid.gridDesigner.IsDirty = true;
@@ -445,9 +424,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 			}
 			set 
 			{ 
-				string tmp = value;
-				tmp = tmp.Replace("\\", "/");
-				this.ViewState["GroupUpArrow"] = tmp;
+				this.ViewState["GroupUpArrow"] = value.Replace("\\", "/");
 
 				if (this.grid != null && this.grid.Site != null && this.grid.Site.DesignMode && this.grid.gridDesigner != null)
 					this.grid.gridDesigner.IsDirty = true;
@@ -475,9 +452,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 			}
 			set 
 			{ 
-				string tmp = value;
-				tmp = tmp.Replace("\\", "/");
-				this.ViewState["SortAscending"] = tmp;
+				this.ViewState["SortAscending"] = value.Replace("\\", "/");
 
 				if (this.grid != null && this.grid.Site != null && this.grid.Site.DesignMode && this.grid.gridDesigner != null)
 					this.grid.gridDesigner.IsDirty = true;
@@ -505,9 +480,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 			}
 			set 
 			{ 
-				string tmp = value;
-				tmp = tmp.Replace("\\", "/");
-				this.ViewState["SortDescending"] = tmp;
+				this.ViewState["SortDescending"] = value.Replace("\\", "/");
 
 				if (this.grid != null && this.grid.Site != null && this.grid.Site.DesignMode && this.grid.gridDesigner != null)
 					this.grid.gridDesigner.IsDirty = true;
@@ -535,9 +508,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 			}
 			set 
 			{ 
-				string tmp = value;
-				tmp = tmp.Replace("\\", "/");
-				this.ViewState["BlankImage"] = tmp;
+				this.ViewState["BlankImage"] = value.Replace("\\", "/");
 
 				if (this.grid != null && this.grid.Site != null && this.grid.Site.DesignMode && this.grid.gridDesigner != null)
 					this.grid.gridDesigner.IsDirty = true;
@@ -567,9 +538,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 			}
 			set 
 			{ 
-				string tmp = value;
-				tmp = tmp.Replace("\\", "/");
-				this.ViewState["RowLabelBlankImage"] = tmp;
+				this.ViewState["RowLabelBlankImage"] = value.Replace("\\", "/");
 
 				if (this.grid != null && this.grid.Site != null && this.grid.Site.DesignMode && this.grid.gridDesigner != null)
 					this.grid.gridDesigner.IsDirty = true;
@@ -598,9 +567,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 			}
 			set 
 			{ 
-				string tmp = value;
-				tmp = tmp.Replace("\\", "/");
-				this.ViewState["GridCornerImage"] = tmp;
+				this.ViewState["GridCornerImage"] = value.Replace("\\", "/");
 
 				if (this.grid != null && this.grid.Site != null && this.grid.Site.DesignMode && this.grid.gridDesigner != null)
 					this.grid.gridDesigner.IsDirty = true;

@@ -331,8 +331,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 		{
 			get
 			{
-				Object o = "";
-				o=ViewState["PrevText"];
+				Object o = ViewState["PrevText"];
 
 				if (o!=null)
 				{
@@ -360,8 +359,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 		{
 			get
 			{
-				Object o = "";
-				o=ViewState["NextText"];
+				Object o = ViewState["NextText"];
 
 				if (o!=null)
 				{

@@ -199,9 +199,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 					// DataKey was null or not an array.
 					if (Band != null && Band.DataKeyField != null && Band.DataKeyField.Length > 0)
 					{
-						string datakeys = this.Band.DataKeyField;
-						string[] keys;
-						keys = datakeys.Split(',');
+						string[] keys = this.Band.DataKeyField.Split(',');
 						// The comparison is against the whole DataKeyField string, so a single-key
 						// match uses the raw setting.
 						if (keys.Length == 1 && this.Column.BaseColumnName == this.Band.DataKeyField) 
@@ -623,7 +621,7 @@ namespace Infragistics.WebUI.UltraWebGrid
         public bool IsEditable()
         {
             if (this.AllowEditing != AllowEditing.NotSet)
-                return this.AllowEditing == AllowEditing.Yes ? true : false;
+                return this.AllowEditing == AllowEditing.Yes;
             // This throws when AllowEditing is NotSet and the cell has no column.
             return this.Column.IsEditable();
         }
@@ -1123,8 +1121,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 			{
 				return;
 			}
-			object[] state = null;
-			state = (object[])savedState;
+			object[] state = (object[])savedState;
 			if (state.Length != 2)
 				return;
 
