@@ -44,18 +44,18 @@ namespace Infragistics.WebUI.UltraWebGrid
 		public Pager()
 		{
 			//set the culture dependent text values
-			string ns=SR.GetString("IV_Pager_P_Next");
+			string next=SR.GetString("IV_Pager_P_Next");
 			
-			if(ns!=Pager.nextText) 
+			if(next!=Pager.nextText) 
 			{
-				this.NextText=ns;
+				this.NextText=next;
 			}
 			
-			string bs=SR.GetString("IV_Pager_P_Prev");
+			string prev=SR.GetString("IV_Pager_P_Prev");
 			
-			if(bs!=Pager.prevText) 
+			if(prev!=Pager.prevText) 
 			{
-				this.PrevText=bs;
+				this.PrevText=prev;
 			}
 			
 		}//end of constructor
